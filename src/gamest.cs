@@ -512,7 +512,7 @@ public class gamest
 		
 
 	/// <summary>
-	/// Start this with StartCoroutine. The offsets add up to zero (+0.40 − 0.40 on y), so the
+	/// Start this with StartCoroutine. The offsets add up to zero (+0.31 − 0.31 on y), so the
 	/// camera ends where it started, about 1.3 seconds later. Moving the camera during the shake
 	/// makes it end somewhere else.
 	/// </summary>
@@ -522,7 +522,7 @@ public class gamest
 		GameObject tempcamera = GameObject.Find("Main Camera") ;
 		tempcamera.transform.position = tempcamera.transform.position + new Vector3(0, 0.06f, 0) ;
 		yield return new WaitForSeconds(0.1f) ;
-		tempcamera.transform.position = tempcamera.transform.position - new Vector3(0, 0.01f, 0) ;
+		tempcamera.transform.position = tempcamera.transform.position - new Vector3(0, 0.02f, 0) ;
 		yield return new WaitForSeconds(0.1f) ;
 		tempcamera.transform.position = tempcamera.transform.position + new Vector3(0, 0.05f, 0) ;
 		yield return new WaitForSeconds(0.1f) ;
@@ -741,6 +741,7 @@ public class gamest
 	
 	public void debug(object to)
 	{
+		Debug.Log(to) ;
 	}
 
 }
