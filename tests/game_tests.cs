@@ -1,0 +1,184 @@
+using System ;
+using System.IO ;
+using UnityEngine ;
+using Xunit ;
+
+// PlayerPrefs, the scene and gamest are shared static state
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class game_tests
+{
+	public game_tests()
+	{
+		PlayerPrefs.DeleteAll() ;
+		frame_loop.clear() ;
+	}
+
+	// 씬 로드처럼: 비활성으로 만들고, 필드를 잇고, 켠다
+	protected static GameObject make(string _name)
+	{
+		GameObject	temp = new GameObject(_name) ;
+		temp.SetActive(false) ;
+		return temp ;
+	}
+
+	[Fact]
+	public void gold_label_shows_clamped_gold_and_2x_marker()
+	{
+		GameObject	label = make("gold") ;
+		UILabel	text = label.AddComponent<UILabel>() ;
+		GameObject	ex = new GameObject("ex") ;
+		label.AddComponent<gold>().ex = ex ;
+		gamest.Instance.gold = 1234567890 ;
+		label.SetActive(true) ;
+		frame_loop.run(0.1f) ;
+		Assert.Equal("999999999", text.text) ;
+		Assert.False(ex.activeSelf) ;
+
+		gamest.Instance.gold = 42 ;
+		PlayerPrefs.SetInt("buy_2x_gold", 1) ;
+		label.SetActive(false) ;
+		label.SetActive(true) ;
+		frame_loop.run(0.1f) ;
+		Assert.Equal("42", text.text) ;
+		Assert.True(ex.activeSelf) ;
+	}
+
+	[Fact]
+	public void popup_hides_then_zeroes_first_when_shown()
+	{
+		GameObject	popup = make("popup") ;
+		GameObject	first = new GameObject("first") ;
+		popup.AddComponent<popup_script>().first = first ;
+		popup.SetActive(true) ;
+		frame_loop.run(0.02f) ;
+		Assert.False(popup.activeSelf) ;
+
+		first.transform.localScale = new Vector3(1, 1, 1) ;
+		popup.SetActive(true) ;
+		Assert.Equal(0f, first.transform.localScale.x) ;
+		Assert.Equal(0f, first.transform.localScale.z) ;
+	}
+
+	[Fact]
+	public void set_disable_hides_once_and_on_self_off()
+	{
+		GameObject	panel = make("panel") ;
+		set_disable	temp = panel.AddComponent<set_disable>() ;
+		panel.SetActive(true) ;
+		frame_loop.run(0.02f) ;
+		Assert.False(panel.activeSelf) ;
+
+		panel.SetActive(true) ;
+		frame_loop.run(0.1f) ;
+		Assert.True(panel.activeSelf) ;
+		temp.self_off() ;
+		Assert.False(panel.activeSelf) ;
+	}
+
+	[Fact]
+	public void camera_wave_ends_where_it_started()
+	{
+		GameObject	camera = new GameObject("Main Camera") ;
+		camera.transform.position = new Vector3(0, 1, -10) ;
+		new GameObject("shaker").AddComponent<MonoBehaviour>().StartCoroutine(gamest.Instance.camera_wave()) ;
+		frame_loop.run(0.5f) ;
+		Assert.NotEqual(1f, camera.transform.position.y, 3) ;
+		frame_loop.run(0.8f) ;
+		Assert.Equal(1f, camera.transform.position.y, 4) ;
+		Assert.Equal(-10f, camera.transform.position.z) ;
+	}
+
+	[Fact]
+	public void gold_and_crystal_plus_keep_running_totals()
+	{
+		gamest.Instance.gold = 100 ;
+		gamest.Instance.gold_plus(50) ;
+		gamest.Instance.gold = 0 ;
+		gamest.Instance.gold_plus(25) ;
+		Assert.Equal(25, gamest.Instance.gold) ;
+		Assert.Equal(175, PlayerPrefs.GetInt("save_gold")) ;
+
+		gamest.Instance.crystal = 10 ;
+		gamest.Instance.crystal_plus(5) ;
+		gamest.Instance.crystal = 0 ;
+		gamest.Instance.crystal_plus(1) ;
+		Assert.Equal(1, gamest.Instance.crystal) ;
+		Assert.Equal(16, PlayerPrefs.GetInt("save_crystal")) ;
+	}
+
+	[Fact]
+	public void time_judgment_resets_free_counters_on_a_new_day()
+	{
+		string	today = DateTime.Now.Year + "," + DateTime.Now.Month + "," + DateTime.Now.Day ;
+		gamest.Instance.time_judgment() ;
+		Assert.Equal(today, PlayerPrefs.GetString("before_time")) ;
+		Assert.Equal(new[]{ 3, 3, 19 }, counters()) ;
+
+		PlayerPrefs.SetInt("free_upgrade", 1) ;
+		gamest.Instance.time_judgment() ;
+		Assert.Equal(new[]{ 1, 3, 19 }, counters()) ;
+
+		PlayerPrefs.SetString("before_time", "2020,2,29") ;
+		PlayerPrefs.SetInt("free_magic_get", 0) ;
+		gamest.Instance.time_judgment() ;
+		Assert.Equal(today, PlayerPrefs.GetString("before_time")) ;
+		Assert.Equal(new[]{ 3, 3, 19 }, counters()) ;
+	}
+
+	static int[] counters()
+	{
+		return new[]{ PlayerPrefs.GetInt("free_upgrade"), PlayerPrefs.GetInt("free_protected_get"), PlayerPrefs.GetInt("free_magic_get") } ;
+	}
+
+	[Fact]
+	public void language_Discrimination_is_false_for_english_and_korean_only()
+	{
+		Assert.True(gamest.Instance.language_Discrimination()) ;
+		PlayerPrefs.SetString("language_type", "ENGLISH") ;
+		Assert.False(gamest.Instance.language_Discrimination()) ;
+		PlayerPrefs.SetString("language_type", "KOREAN") ;
+		Assert.False(gamest.Instance.language_Discrimination()) ;
+		PlayerPrefs.SetString("language_type", "JAPANESE") ;
+		Assert.True(gamest.Instance.language_Discrimination()) ;
+	}
+
+	[Fact]
+	public void sign_in_and_out()
+	{
+		gamest.Instance.InitializeGPGS() ;
+		gamest.Instance.LoginGPGS() ;
+		Assert.True(gamest.Instance.bLogin) ;
+		Assert.False(string.IsNullOrEmpty(gamest.Instance.GetNameGPGS())) ;
+		Assert.NotNull(gamest.Instance.GetImageGPGS()) ;
+
+		gamest.Instance.LogoutGPGS() ;
+		Assert.False(gamest.Instance.bLogin) ;
+		Assert.Null(gamest.Instance.GetNameGPGS()) ;
+		Assert.Null(gamest.Instance.GetImageGPGS()) ;
+	}
+
+	[Fact]
+	public void internet_follows_reachability()
+	{
+		Assert.Equal(Application.internetReachability != NetworkReachability.NotReachable, gamest.Instance.internet()) ;
+	}
+
+	[Fact]
+	public void vector_lengths()
+	{
+		Assert.Equal(7, new MyVector3(2, 3, 6).Length()) ;
+		Assert.Equal(5, new MyVector2(3, 4).Length()) ;
+	}
+
+	[Fact]
+	public void debug_writes_to_the_log()
+	{
+		StringWriter	log = new StringWriter() ;
+		TextWriter	before = Console.Out ;
+		Console.SetOut(log) ;
+		gamest.Instance.debug("hello") ;
+		Console.SetOut(before) ;
+		Assert.Equal("hello", log.ToString().Trim()) ;
+	}
+}
