@@ -400,8 +400,8 @@ public class gamest
 	public	int 	buy_2x_gold ;
 	
 	/// <summary>
-	/// Defaults on a new install: 5000 gold, 500 crystal, 100 mana potions. Keys read without a
-	/// default come back as 0.
+	/// Defaults on a new install: 5000 gold, 500 crystal, 100 mana potions, stage 1 and 99 summons
+	/// per unit. Keys read without a default come back as 0.
 	/// </summary>
 	public void load()
 	{
@@ -412,8 +412,7 @@ public class gamest
 		gold = PlayerPrefs.GetInt("gold", 5000) ;
 		crystal = PlayerPrefs.GetInt("crystal", 500) ;
 
-		// now_stage has no default here, so a new install gets 0 and not the field's initial 1.
-		now_stage = PlayerPrefs.GetInt("now_stage") ;
+		now_stage = PlayerPrefs.GetInt("now_stage", 1) ;
 		max_stage = PlayerPrefs.GetInt("max_stage") ;
 		protect_arms = PlayerPrefs.GetInt("protect_arms") ;
 
@@ -500,8 +499,7 @@ public class gamest
 
 		for ( int i = 0 ; i < unit_summon_number.Length ; i++ )
 		{
-			// A missing key gives 0, which replaces the initial 99 count on a new install.
-			unit_summon_number[i] = PlayerPrefs.GetInt("unit_summon_number" + i) ;
+			unit_summon_number[i] = PlayerPrefs.GetInt("unit_summon_number" + i, 99) ;
 		}
 		
 
