@@ -1,6 +1,8 @@
 // Stand-ins for Unity's small types that the scripts use: attributes, vectors, maths, a texture
-// that holds only its size, the log, and an animation that plays for a set length of game time.
+// that holds only its size, the log, an animation that plays for a set length of game time, and
+// text resources read from Resources/NAME.txt beside the built assembly.
 using System ;
+using System.IO ;
 
 namespace UnityEngine
 {
@@ -79,6 +81,20 @@ namespace UnityEngine
 		public void Play()
 		{
 			end = frame_loop.time + length ;
+		}
+	}
+
+	public class TextAsset
+	{
+		public string	text ;
+	}
+
+	public static class Resources
+	{
+		public static T Load<T>(string path) where T : TextAsset, new()
+		{
+			string	file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt") ;
+			return File.Exists(file) ? new T{ text = File.ReadAllText(file) } : null ;
 		}
 	}
 }
