@@ -181,4 +181,102 @@ public class game_tests
 		Console.SetOut(before) ;
 		Assert.Equal("hello", log.ToString().Trim()) ;
 	}
+
+	// game_start 를 씬에 켜고 첫 프레임을 돌린다
+	static void start_game()
+	{
+		gamest.Instance.unit_list = new unit[9] ;
+		gamest.Instance.spell_list = new spell_option_level[10] ;
+		GameObject	start = make("game_start") ;
+		start.AddComponent<game_start>() ;
+		start.SetActive(true) ;
+		frame_loop.run(0.02f) ;
+	}
+
+	[Fact]
+	public void start_fills_slots_loads_new_install_and_signs_in()
+	{
+		start_game() ;
+		gamest	g = gamest.Instance ;
+		Assert.DoesNotContain(null, g.unit_list) ;
+		Assert.DoesNotContain(null, g.spell_list) ;
+		Assert.Equal(File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Resources", "language.txt")).Length, g.lanlist.Count) ;
+		Assert.True(g.bLogin) ;
+		Assert.Equal(new[]{ 5000, 500, 100, 1 }, new[]{ g.gold, g.crystal, g.manapotion, g.now_stage }) ;
+		Assert.All(g.unit_summon_number, bk => Assert.Equal(99, bk)) ;
+	}
+
+	[Fact]
+	public void quit_saves_what_load_brings_back()
+	{
+		start_game() ;
+		gamest	g = gamest.Instance ;
+		g.gold = 777 ;
+		g.unit_list[2].unit_grade = 5 ;
+		g.spell_list[3].option2 = 4 ;
+		g.unit_but_list[1] = true ;
+		g.mine_floor[4] = true ;
+		g.unit_summon_number[0] = 12 ;
+		Application.Quit() ;
+
+		g.gold = 0 ;
+		g.unit_list[2].unit_grade = 0 ;
+		g.spell_list[3].option2 = 0 ;
+		g.unit_but_list[1] = false ;
+		g.mine_floor[4] = false ;
+		g.unit_summon_number[0] = 0 ;
+		g.load() ;
+		Assert.Equal(new[]{ 777, 5, 4, 12 }, new[]{ g.gold, g.unit_list[2].unit_grade, g.spell_list[3].option2, g.unit_summon_number[0] }) ;
+		Assert.True(g.unit_but_list[1]) ;
+		Assert.True(g.mine_floor[4]) ;
+	}
+
+	[Fact]
+	public void autotextsetup_gives_the_label_a_table_row()
+	{
+		start_game() ;
+		UILabel	label = new GameObject("label").AddComponent<UILabel>() ;
+		gamest.Instance.autotextsetup(label, 1) ;
+		Assert.Equal("대장간", label.text) ;
+		Assert.Equal(40, label.fontSize) ;
+		Assert.Equal(NGUIText.Alignment.Center, label.alignment) ;
+		gamest.Instance.autotextsetup(label, 2) ;
+		Assert.Equal(NGUIText.Alignment.Left, label.alignment) ;
+		gamest.Instance.autotextsetup(label, 3) ;
+		Assert.Equal(NGUIText.Alignment.Right, label.alignment) ;
+
+		Assert.Equal("크리스탈", gamest.Instance.lan_list_text_word(3)) ;
+		Assert.Equal("우 정렬", gamest.Instance.lan_list_text_sort(3)) ;
+		Assert.Equal(24, gamest.Instance.lan_list_text_size(3)) ;
+	}
+
+	[Fact]
+	public void smithy_button_reaches_both_receivers()
+	{
+		GameObject	upbt = make("upbt") ;
+		smithy_upbt	number = upbt.AddComponent<smithy_upbt>() ;
+		GameObject	forge = make("forge") ;
+		smithy_forge	forge_img = forge.AddComponent<smithy_forge>() ;
+		forge_img.img = new[]{ new GameObject("img0"), new GameObject("img1"), new GameObject("img2") } ;
+		GameObject	button = make("button") ;
+		button.AddComponent<Animation>() ;
+		smithy_system	smithy = button.AddComponent<smithy_system>() ;
+		smithy._number = 1 ;
+		smithy.temp_upbt = upbt ;
+		smithy.forge = forge ;
+		foreach ( GameObject temp in new[]{ upbt, forge, button } )
+		{
+			temp.SetActive(true) ;
+		}
+		frame_loop.run(0.02f) ;
+
+		smithy.butto_move() ;
+		Assert.Equal(1, number._number) ;
+		Assert.Equal(new[]{ false, true, false }, Array.ConvertAll(forge_img.img, bk => bk.activeSelf)) ;
+		button.transform.localScale = new Vector3(2, 2, 2) ;
+		frame_loop.run(0.2f) ;
+		Assert.Equal(new Vector3(2, 2, 2), button.transform.localScale) ;
+		frame_loop.run(0.5f) ;
+		Assert.Equal(new Vector3(1, 1, 0), button.transform.localScale) ;
+	}
 }
