@@ -15,7 +15,7 @@ public class game_tests
 	}
 
 	// 씬 로드처럼: 비활성으로 만들고, 필드를 잇고, 켠다
-	protected static GameObject make(string _name)
+	static GameObject make(string _name)
 	{
 		GameObject	temp = new GameObject(_name) ;
 		temp.SetActive(false) ;
