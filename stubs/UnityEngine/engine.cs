@@ -156,7 +156,7 @@ namespace UnityEngine
 
 		static List<coroutine>	running = new List<coroutine>() ;
 		static int	frame ;
-		static float	step = 0.02f ;
+		const float	step = 0.02f ;
 		public static float	time ;
 
 		internal static void start(MonoBehaviour _owner, string _name, IEnumerator _routine)
@@ -188,10 +188,9 @@ namespace UnityEngine
 		/// Runs frames over _seconds of game time: Start once for each new component, Update while
 		/// its object is active, then the coroutines that are due, at the frame nearest their time.
 		/// </summary>
-		public static void run(float _seconds, float _step = 0.02f)
+		public static void run(float _seconds)
 		{
-			step = _step ;
-			for ( int n = (int)Math.Round(_seconds / _step) ; n > 0 ; n-- )
+			for ( int n = (int)Math.Round(_seconds / step) ; n > 0 ; n-- )
 			{
 				frame++ ;
 				time += step ;
