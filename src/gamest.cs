@@ -321,15 +321,13 @@ public class gamest
 		}
 		
 
-		bool	bnbool ;
 		for ( int i = 0 ; i < unit_but_list.Length ; i++ )
 		{
-			bnbool = unit_but_list[i] ;
-			if ( bnbool == false )
+			if ( unit_but_list[i] == false )
 			{	
 				PlayerPrefs.SetInt("unit" + i + "buy", 0) ;
 			}
-			else if ( bnbool == true )
+			else if ( unit_but_list[i] == true )
 			{
 				PlayerPrefs.SetInt("unit" + i + "buy", 1) ;
 			}
@@ -345,12 +343,11 @@ public class gamest
 
 		for ( int i = 0 ; i < spell_but_list.Length ; i++ )
 		{	
-			bnbool = spell_but_list[i] ;
-			if ( bnbool == false )
+			if ( spell_but_list[i] == false )
 			{	
 				PlayerPrefs.SetInt("spell" + i + "buy", 0) ;
 			}
-			else if ( bnbool == true )
+			else if ( spell_but_list[i] == true )
 			{
 				PlayerPrefs.SetInt("spell" + i + "buy", 1) ;
 			}
@@ -368,12 +365,11 @@ public class gamest
 
 		for ( int i = 0 ; i < mine_floor.Length ; i++ )
 		{	
-			bnbool = mine_floor[i] ;
-			if ( bnbool == false )
+			if ( mine_floor[i] == false )
 			{	
 				PlayerPrefs.SetInt("mine_floor" + i + "get", 0) ;
 			}
-			else if ( bnbool == true )
+			else if ( mine_floor[i] == true )
 			{
 				PlayerPrefs.SetInt("mine_floor" + i + "get", 1) ;
 			}
