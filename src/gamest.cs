@@ -623,13 +623,7 @@ public class gamest
 			PlayerPrefs.SetInt("save_gold", gold) ;
 		}
 		
-		int	temp ;
-
-		temp = PlayerPrefs.GetInt("save_gold", 0) ;
-		
-		temp = temp + _gold ;
-		
-		PlayerPrefs.SetInt("save_gold", temp) ;
+		PlayerPrefs.SetInt("save_gold", PlayerPrefs.GetInt("save_gold", 0) + _gold) ;
 		gold = gold + _gold ;
 	}
 	
@@ -643,14 +637,7 @@ public class gamest
 			PlayerPrefs.SetInt("save_crystal", crystal) ;
 		}
 		
-		int	temp ;
-		
-		temp = PlayerPrefs.GetInt("save_crystal", 0) ;
-		
-		temp = temp + _crystal ;
-		
-
-		PlayerPrefs.SetInt("save_crystal", temp) ;
+		PlayerPrefs.SetInt("save_crystal", PlayerPrefs.GetInt("save_crystal", 0) + _crystal) ;
 		crystal = crystal + _crystal ;
 	}
 	
