@@ -585,15 +585,15 @@ public class gamest
 		// The stored date has the form "year,month,day", for example "2024,3,5".
 		string[]	tempstring	= temptime.Split(","[0]) ;
 		
-		System.DateTime	tempyear = new System.DateTime(int.Parse(tempstring[0]),int.Parse(tempstring[1]),int.Parse(tempstring[2]));//이전 날짜
+		System.DateTime	before_day = new System.DateTime(int.Parse(tempstring[0]),int.Parse(tempstring[1]),int.Parse(tempstring[2]));//이전 날짜
 		
 		System.DateTime now = System.DateTime.Now;//현재 날짜
 		
-		System.TimeSpan temps = now - tempyear;  //현재와 이전 시간 차이
+		System.TimeSpan elapsed = now - before_day;  //현재와 이전 시간 차이
 		
 		// The stored date is midnight of its day, so any time on a later calendar day gives Days
 		// >= 1.
-		if( temps.Days >= 1 ) //1일 경과
+		if( elapsed.Days >= 1 ) //1일 경과
 		{
 			Instance.strb = new StringBuilder();
 			
